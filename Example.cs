@@ -14,8 +14,8 @@ string? line;
 while ((line = Console.ReadLine()) != null)
 {
     string[] flags = line.Split(' ');
-    DomainManager.Mod.Settings[("1", "I_EnableAll")] = bool.Parse(flags[0]);
-    DomainManager.Mod.Settings[("1", "I_EnableTaiwu")] = bool.Parse(flags[1]);
+    DomainManager.Mod.Settings[(plugin.ModIdStr, "I_EnableAll")] = bool.Parse(flags[0]);
+    DomainManager.Mod.Settings[(plugin.ModIdStr, "I_EnableTaiwu")] = bool.Parse(flags[1]);
     plugin.OnModSettingUpdate();
     Console.WriteLine(string.Join(" ", characters.Select(c => c.CanBeXiangshuInfected())));
 }
